@@ -34,7 +34,7 @@ namespace Agilent.B1500.Instrumentation.Models.Spa.Primitives
 			double width = numerator / (divisor - 1);
 			// The format comes from whichever end has the larger magnitude; on equal magnitudes
 			// stop is used.
-			return Math.Abs(start.Value) < Math.Abs(stop.Value)
+			return Math.Abs(start.Value) > Math.Abs(stop.Value)
 				? new QualifiedDouble(width, start.SignificantDigits,
 					start.Resolution, new ValidValidityQualifier())
 				: new QualifiedDouble(width, stop.SignificantDigits,
