@@ -1,7 +1,7 @@
 // Stand-in for the data models module of the larger program: qualified values, datum
 // descriptors and descriptor sets, with only the members that the library and its callers use.
 using System;
-using System.Collections.Generic;
+using System.Collections.ObjectModel;
 
 namespace Agilent.B1500.DataModels
 {
@@ -200,48 +200,36 @@ namespace Agilent.B1500.DataModels
 	/// <summary>
 	/// An ordered set of datum descriptors with distinct names.
 	/// </summary>
-	public class DatumDescriptorSet : IDatumDescriptorSet
+	public class DatumDescriptorSet : Collection<DatumDescriptor>, IDatumDescriptorSet
 	{
-		/// <summary>
-		/// Gets the number of descriptors.
-		/// </summary>
-		public int Count
-		{
-			get { return items.Count; }
-		}
-
-		/// <summary>
-		/// Gets the descriptor at the index.
-		/// </summary>
-		public DatumDescriptor this[int index]
-		{
-			get { return items[index]; }
-		}
-
-		/// <summary>
-		/// Appends a descriptor.
-		/// </summary>
-		/// <exception cref="System.ArgumentException">The name is already in the set.</exception>
-		public void Add(DatumDescriptor dscr)
-		{
-			if (items.Exists(item => item.Name == dscr.Name))
-			{
-				throw new ArgumentException("Datum name is already in the set: " + dscr.Name);
-			}
-			items.Add(dscr);
-		}
-
 		/// <summary>
 		/// Returns a copy of this set holding the same descriptors.
 		/// </summary>
 		public DatumDescriptorSet Clone()
 		{
 			DatumDescriptorSet copy = new DatumDescriptorSet();
-			copy.items.AddRange(items);
+			foreach (DatumDescriptor dscr in this)
+			{
+				copy.Add(dscr);
+			}
 			return copy;
 		}
 
-		private readonly List<DatumDescriptor> items = new List<DatumDescriptor>();
+		/// <summary>
+		/// Inserts a descriptor whose name is not yet in the set.
+		/// </summary>
+		/// <exception cref="System.ArgumentException">The name is already in the set.</exception>
+		protected override void InsertItem(int index, DatumDescriptor dscr)
+		{
+			foreach (DatumDescriptor item in this)
+			{
+				if (item.Name == dscr.Name)
+				{
+					throw new ArgumentException("Datum name is already in the set: " + dscr.Name);
+				}
+			}
+			base.InsertItem(index, dscr);
+		}
 	}
 
     /// <summary>
@@ -256,33 +244,8 @@ namespace Agilent.B1500.DataModels
 	/// <summary>
 	/// An ordered collection of qualified values.
 	/// </summary>
-	public class QualifiedDoubleCollection : IQualifiedDoubleCollection
+	public class QualifiedDoubleCollection : Collection<IQualifiedDouble>, IQualifiedDoubleCollection
 	{
-		/// <summary>
-		/// Gets the number of values.
-		/// </summary>
-		public int Count
-		{
-			get { return items.Count; }
-		}
-
-		/// <summary>
-		/// Gets the value at the index.
-		/// </summary>
-		public IQualifiedDouble this[int index]
-		{
-			get { return items[index]; }
-		}
-
-		/// <summary>
-		/// Appends a value.
-		/// </summary>
-		public void Add(IQualifiedDouble value)
-		{
-			items.Add(value);
-		}
-
-		private readonly List<IQualifiedDouble> items = new List<IQualifiedDouble>();
 	}
 
     /// <summary>
@@ -330,49 +293,17 @@ namespace Agilent.B1500.DataModels
 	/// <summary>
 	/// An ordered set of descriptors, kept in the order of Add.
 	/// </summary>
-	public class DescriptorSet : IDescriptorSet
+	public class DescriptorSet : Collection<IDescriptor>, IDescriptorSet
 	{
-		/// <summary>
-		/// Gets the number of descriptors.
-		/// </summary>
-		public int Count
-		{
-			get { return items.Count; }
-		}
-
-		/// <summary>
-		/// Gets the descriptor at the index.
-		/// </summary>
-		public IDescriptor this[int index]
-		{
-			get { return items[index]; }
-		}
-
-		/// <summary>
-		/// Appends a descriptor.
-		/// </summary>
-		public void Add(IDescriptor item)
-		{
-			items.Add(item);
-		}
-
-		/// <summary>
-		/// Returns the index of the item, -1 if it is not in the set.
-		/// </summary>
-		public int IndexOf(IDescriptor item)
-		{
-			return items.IndexOf(item);
-		}
-
 		/// <summary>
 		/// Returns a copy of the descriptors as an array.
 		/// </summary>
 		public IDescriptor[] ToArray()
 		{
-			return items.ToArray();
+			IDescriptor[] array = new IDescriptor[Count];
+			CopyTo(array, 0);
+			return array;
 		}
-
-		private readonly List<IDescriptor> items = new List<IDescriptor>();
 	}
 
 	/// <summary>

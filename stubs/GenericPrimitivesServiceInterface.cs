@@ -1,6 +1,7 @@
 // Stand-in for the generic primitives service interface of the larger program: resource
 // descriptors and the matrix setup context contract.
 using System.Collections.ObjectModel;
+using Agilent.B1500.DataModels;
 
 namespace Agilent.B1500.Instrumentation.Models.Generic.Primitives.ServiceInterface
 {
@@ -12,27 +13,17 @@ namespace Agilent.B1500.Instrumentation.Models.Generic.Primitives.ServiceInterfa
     }
 
 	/// <summary>
-	/// A resource descriptor made from its name.
+	/// A resource descriptor made from its name, which ToString() gives.
 	/// </summary>
-	public class ResourceDescriptor : IResourceDescriptor
+	public class ResourceDescriptor : Descriptor, IResourceDescriptor
 	{
 		/// <summary>
 		/// Initializes a new instance of the ResourceDescriptor class.
 		/// </summary>
 		public ResourceDescriptor(string name)
+			: base(name)
 		{
-			this.name = name;
 		}
-
-		/// <summary>
-		/// Returns the resource name.
-		/// </summary>
-		public override string ToString()
-		{
-			return name;
-		}
-
-		private readonly string name;
 	}
 
 	/// <summary>

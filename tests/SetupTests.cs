@@ -20,7 +20,7 @@ namespace Spa.Primitives.Tests
 		public void SetsHoldTheirBuiltInItemsInOrder()
 		{
 			Assert.Equal(new[] { "NONE", "1MOHM" }, Texts(Resistor.Set));
-			Assert.Same(Resistor.R0Ohm, Resistor.SetR0Ohm[0]);
+			Assert.Same(Resistor.Set[0], Resistor.SetR0Ohm[0]);
 			Assert.Equal(1, Resistor.SetR0Ohm.Count);
 			Assert.Equal(new[] { "CONTINUE AT ANY", "STOP AT ANY ABNORMAL", "SKIP AT ANY ABNORMAL" },
 				Texts(SweepStopCriterion.Set));
