@@ -56,7 +56,8 @@ namespace Agilent.B1500.Instrumentation.Models.Spa.Primitives
 			// A zero end or ends of opposite sign have no geometric path, so NaN is returned.
 			if (start * stop <= 0) { return double.NaN; }
 
-			int step = count - 1;
+			// A single sample (count 1) takes one step, so index 0 gives start.
+			int step = Math.Max(count - 1, 1);
 			// Gives the geometric mean weighted by index; the result takes the sign of start. For
 			// example 1 to 100 with count 3 and index 1 gives 10.
 			return (Math.Pow(Math.Abs(start), (double) (step - index) / step)

@@ -79,6 +79,7 @@ namespace Spa.Primitives.Tests
 			Assert.Equal(-10.0, ExponentialSeries.Sample(-1, -100, 3, 1), 9);
 			Assert.True(double.IsNaN(ExponentialSeries.Sample(-1, 100, 3, 1)));
 			Assert.True(double.IsNaN(ExponentialSeries.Sample(0, 100, 3, 1)));
+			Assert.Equal(5.0, ExponentialSeries.Sample(5, 5, new Decadal10Series().CalcSampleCount(5, 5), 0), 9);
 			Assert.Equal(0.0, LinearSeries.Sample(0, 10, 3, 0));
 			Assert.Equal(5.0, LinearSeries.Sample(0, 10, 3, 1));
 			Assert.Equal(10.0, LinearSeries.Sample(0, 10, 3, 2));
