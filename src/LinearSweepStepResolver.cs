@@ -28,10 +28,9 @@ namespace Agilent.B1500.Instrumentation.Models.Spa.Primitives
 				return new QualifiedDouble(0.0, start.SignificantDigits, start.Resolution,
 					new ValidValidityQualifier());
 			}
-			double numerator = delta;
 			// check minimum step 1, 2 is the minimum range in this module.
 			int divisor = step <= 1 ? step = 2 : step;
-			double width = numerator / (divisor - 1);
+			double width = delta / (divisor - 1);
 			// The format comes from whichever end has the larger magnitude; on equal magnitudes
 			// stop is used.
 			return Math.Abs(start.Value) > Math.Abs(stop.Value)
