@@ -101,8 +101,7 @@ namespace Agilent.B1500.Instrumentation.Models.Spa.Primitives
 		private static void WriteString(string value)
 		{
 			// String value write to the common configuration directory
-			string path = InteropModels
-				. ServiceConfigurationDirectory.GetCommonConfigDirectory();
+			string path = InteropModels.ServiceConfigurationDirectory.GetCommonConfigDirectory();
 			path = Path.Combine(path, "Proc");
 			Directory.CreateDirectory(path);
 			using (StreamWriter writer = new StreamWriter(
