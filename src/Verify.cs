@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Agilent.B1500.Instrumentation.Models.Spa.Primitives;
 using Agilent.B1500.DataModels;
 
 namespace Agilent.B1500.Instrumentation.Models.Spa.Primitives
@@ -46,7 +45,7 @@ namespace Agilent.B1500.Instrumentation.Models.Spa.Primitives
         {
             try
             {
-                if ((index < 0) || ((index >= array.Length)))
+                if ((index < 0) || (index >= array.Length))
                 {
                     throw new ArgumentOutOfRangeException();
                 }
